@@ -1,0 +1,40 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class rotate : MonoBehaviour {
+	public GameObject popup;
+	public int rotationSpeed = 700;
+	private bool dead = false;
+	
+	public AudioClip crashSound;
+    
+	public void Update () {
+		transform.Rotate(-Vector3.forward * rotationSpeed * Time.deltaTime);
+	}
+	
+	
+	public IEnumerator OnTriggerEnter (Collider other) {
+		int bot = 0;
+		// The dead flag ignores further spike triggers for two seconds: hidden one second, then
+		// visible but stopped one more.
+		if (other.gameObject.CompareTag ("Spike") && dead == false) {
+			audio.PlayOneShot(crashSound);
+		    Instantiate(popup, transform.position, Quaternion.identity);
+		    
+			dead = true;			
+			rotationSpeed = bot;
+			renderer.enabled = false;
+			yield return new WaitForSeconds (1);
+			renderer.enabled = true;
+			yield return new WaitForSeconds (1);
+			rotationSpeed = 700;
+			dead = false;
+			
+			
+		}if (other.gameObject.CompareTag("End")){
+			// Reaching the end stops rotation with no timed restore.
+			rotationSpeed = bot;
+		}
+	}
+}
