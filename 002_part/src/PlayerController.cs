@@ -100,6 +100,7 @@ public class PlayerController : MonoBehaviour {
 			rigidbody.drag = 100;
 			jumping = false;
 			audio.PlayOneShot (finish);
+			PlayerPrefs.SetInt("SavedLevel" + Application.loadedLevel, Application.loadedLevel);
 			PlayerPrefs.Save ();
 		}
 			
