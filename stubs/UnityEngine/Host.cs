@@ -117,16 +117,16 @@ namespace UnityEngine
 			SendAll("OnGUI");
 			Input.wasHeld = Input.held;
 			if (!Application.quitting) return;
-			foreach (MonoBehaviour b in Behaviours()) Send(b, "OnApplicationQuit", null);
+			foreach (MonoBehaviour b in All<MonoBehaviour>()) Send(b, "OnApplicationQuit", null);
 			PlayerPrefs.Save();
 			quit = true;
 		}
 
-		static List<MonoBehaviour> Behaviours() { return objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList(); }
+		internal static List<T> All<T>() { return objects.SelectMany(o => o.components).OfType<T>().ToList(); }
 
 		static void SendAll(string message)
 		{
-			foreach (MonoBehaviour b in Behaviours())
+			foreach (MonoBehaviour b in All<MonoBehaviour>())
 				if (b && b.enabled && b.started) Send(b, message, null);
 		}
 

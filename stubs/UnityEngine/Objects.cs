@@ -27,14 +27,7 @@ namespace UnityEngine
 			{
 				Component clone = (Component)c.MemberwiseClone();
 				clone.id = ++count;
-				clone.gameObject = copy;
-				copy.components.Add(clone);
-				MonoBehaviour b = clone as MonoBehaviour;
-				if (b != null)
-				{
-					b.started = false;
-					Host.waking.Add(b);
-				}
+				copy.Attach(clone);
 			}
 			copy.transform = copy.GetComponent<Transform>();
 			copy.transform.position = position;
@@ -59,11 +52,20 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component, new()
 		{
 			T c = new T();
+			Attach(c);
+			return c;
+		}
+
+		internal void Attach(Component c)
+		{
 			c.gameObject = this;
 			components.Add(c);
 			MonoBehaviour b = c as MonoBehaviour;
-			if (b != null) Host.waking.Add(b);
-			return c;
+			if (b != null)
+			{
+				b.started = false;
+				Host.waking.Add(b);
+			}
 		}
 
 		public Component GetComponent(Type type) { return components.Find(c => type.IsInstanceOfType(c)); }

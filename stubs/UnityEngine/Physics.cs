@@ -1,7 +1,6 @@
 // A plain stand-in for the engine, not the engine: boxes, bodies, contacts, rays and the camera, only what the scripts use.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -44,7 +43,7 @@ namespace UnityEngine
 
 		static List<Collider> Colliders()
 		{
-			return Host.objects.SelectMany(o => o.components).OfType<Collider>().Where(c => c.enabled).ToList();
+			return Host.All<Collider>().FindAll(c => c.enabled);
 		}
 
 		public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray.origin, ray.direction, out hit, float.PositiveInfinity); }
@@ -80,7 +79,7 @@ namespace UnityEngine
 		internal static void Step(float dt)
 		{
 			contacts.RemoveWhere(p => !p.Item1 || !p.Item1.enabled || !p.Item2 || !p.Item2.enabled);
-			foreach (Rigidbody body in Host.objects.SelectMany(o => o.components).OfType<Rigidbody>().ToList())
+			foreach (Rigidbody body in Host.All<Rigidbody>())
 			{
 				if (!body) continue;
 				body.Move(dt);
@@ -133,11 +132,7 @@ namespace UnityEngine
 
 		public static Camera main
 		{
-			get
-			{
-				GameObject o = Host.objects.Find(g => g.CompareTag("MainCamera") && g.GetComponent<Camera>());
-				return o == null ? null : o.GetComponent<Camera>();
-			}
+			get { return Host.All<Camera>().Find(c => c.CompareTag("MainCamera")); }
 		}
 
 		public Ray ScreenPointToRay(Vector3 position)
