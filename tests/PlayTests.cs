@@ -126,7 +126,7 @@ public class PlayTests : Scene
 	}
 
 	[Fact]
-	public void SpikeCrashesTheBallWhichComesBackAndEndStopsIt()
+	public void SpikeCrashesTheBallWhichComesBackAndEndStopsItForGood()
 	{
 		GameObject ball = Box("Ball", 3, 1, 1, 1);
 		ball.AddComponent<Rigidbody>();
@@ -146,11 +146,12 @@ public class PlayTests : Scene
 		Assert.Equal(0, spin.rotationSpeed);
 		Host.Run(1);
 		Assert.Equal(700, spin.rotationSpeed);
-		spike.tag = "End";
-		spike.transform.position = new Vector3(20, 1, 0);
+		GameObject end = Box("End", 20, 1, 1, 1, "End");
+		end.collider.isTrigger = true;
+		spike.transform.position = new Vector3(20, 5, 0);
 		Host.Frame();
-		spike.transform.position = new Vector3(3, 1, 0);
-		Host.Frame();
+		spike.transform.position = end.transform.position = new Vector3(3, 1, 0);
+		Host.Run(2.5f);
 		Assert.Equal(0, spin.rotationSpeed);
 	}
 	[Fact]

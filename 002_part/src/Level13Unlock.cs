@@ -27,7 +27,7 @@ public class Level13Unlock : MonoBehaviour
 		}
 	}
 	
-	public virtual void  Main (){
+	public virtual void  Start (){
 		// Reads the saved level from PlayerPrefs; a missing key gives 0, which locks.
 		levelReached12 = PlayerPrefs.GetInt("SavedLevel12"); 
 	}

@@ -29,7 +29,7 @@ public class Level1And2Unlock : MonoBehaviour
 		}
 	}
 	
-	public virtual void  Main (){
+	public virtual void  Start (){
 		// Reads the saved level from PlayerPrefs; a missing key gives 0, so level 2 stays locked.
 		levelReached1 = PlayerPrefs.GetInt("SavedLevel1");  
 	}

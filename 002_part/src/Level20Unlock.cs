@@ -27,7 +27,7 @@ public class Level20Unlock : MonoBehaviour
 		}
 	}
 	
-	public virtual void  Main (){
+	public virtual void  Start (){
 		// Reads the saved level from PlayerPrefs; a missing key gives 0, which locks.
 		levelReached19 = PlayerPrefs.GetInt("SavedLevel19"); 
 	}

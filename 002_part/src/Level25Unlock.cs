@@ -27,7 +27,7 @@ public class Level25Unlock : MonoBehaviour
 		}
 	}
 	
-	public virtual void  Main (){
+	public virtual void  Start (){
 		// Reads the saved level from PlayerPrefs; a missing key gives 0, which locks.
 		levelReached24 = PlayerPrefs.GetInt("SavedLevel24"); 
 	}

@@ -27,7 +27,7 @@ public class Level2Unlock : MonoBehaviour
 		}
 	}
 	
-	public virtual void  Main (){
+	public virtual void  Start (){
 		// Reads the saved level from PlayerPrefs; a missing key gives 0, which locks.
 		levelReached1 = PlayerPrefs.GetInt("SavedLevel1");  
 	}

@@ -6,6 +6,7 @@ public class rotate : MonoBehaviour {
 	public GameObject popup;
 	public int rotationSpeed = 700;
 	private bool dead = false;
+	private bool ended = false;
 	
 	public AudioClip crashSound;
     
@@ -16,6 +17,7 @@ public class rotate : MonoBehaviour {
 	
 	public IEnumerator OnTriggerEnter (Collider other) {
 		int bot = 0;
+		int speed = rotationSpeed;
 		// The dead flag ignores further spike triggers for two seconds: hidden one second, then
 		// visible but stopped one more.
 		if (other.gameObject.CompareTag ("Spike") && dead == false) {
@@ -28,12 +30,14 @@ public class rotate : MonoBehaviour {
 			yield return new WaitForSeconds (1);
 			renderer.enabled = true;
 			yield return new WaitForSeconds (1);
-			rotationSpeed = 700;
+			if (!ended)
+				rotationSpeed = speed;
 			dead = false;
 			
 			
 		}if (other.gameObject.CompareTag("End")){
 			// Reaching the end stops rotation with no timed restore.
+			ended = true;
 			rotationSpeed = bot;
 		}
 	}
