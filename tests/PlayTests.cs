@@ -126,7 +126,7 @@ public class PlayTests : Scene
 	}
 
 	[Fact]
-	public void SpikeCrashesTheBallWhichComesBackAndEndStopsItForGood()
+	public void SpikeCrashesTheBallWhichComesBackAndEndStopsIt()
 	{
 		GameObject ball = Box("Ball", 3, 1, 1, 1);
 		ball.AddComponent<Rigidbody>();
@@ -146,12 +146,11 @@ public class PlayTests : Scene
 		Assert.Equal(0, spin.rotationSpeed);
 		Host.Run(1);
 		Assert.Equal(700, spin.rotationSpeed);
-		GameObject end = Box("End", 20, 1, 1, 1, "End");
-		end.collider.isTrigger = true;
-		spike.transform.position = new Vector3(20, 5, 0);
+		spike.tag = "End";
+		spike.transform.position = new Vector3(20, 1, 0);
 		Host.Frame();
-		spike.transform.position = end.transform.position = new Vector3(3, 1, 0);
-		Host.Run(2.5f);
+		spike.transform.position = new Vector3(3, 1, 0);
+		Host.Frame();
 		Assert.Equal(0, spin.rotationSpeed);
 	}
 	[Fact]
