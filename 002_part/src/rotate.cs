@@ -17,7 +17,6 @@ public class rotate : MonoBehaviour {
 	
 	public IEnumerator OnTriggerEnter (Collider other) {
 		int bot = 0;
-		int speed = rotationSpeed;
 		// The dead flag ignores further spike triggers for two seconds: hidden one second, then
 		// visible but stopped one more.
 		if (other.gameObject.CompareTag ("Spike") && dead == false) {
@@ -25,6 +24,7 @@ public class rotate : MonoBehaviour {
 		    Instantiate(popup, transform.position, Quaternion.identity);
 		    
 			dead = true;			
+			int speed = rotationSpeed;
 			rotationSpeed = bot;
 			renderer.enabled = false;
 			yield return new WaitForSeconds (1);
