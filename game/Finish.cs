@@ -42,7 +42,6 @@ public class Finish : MonoBehaviour
 	}
 	
 	public virtual void  OnGUI (){
-		bool pausedState = true;
 		// Scales the 1920x1080 layout to the screen. For example, on 1280x720, rx = ry = 0.667, so
 		// a 600-wide button draws 400 wide.
 		float rx = Screen.width / native_width;
@@ -59,8 +58,7 @@ public class Finish : MonoBehaviour
 			
 		}
 		
-		// pausedState is always true, so this block runs only while paused.
-		if(pauseEnabled == pausedState)
+		if(pauseEnabled)
 		{
 			GUI.Box(new Rect(0,0,1920,1080),"");
 			GUI.Label(new Rect(640,0,640,150),"Pause Menu");

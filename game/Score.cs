@@ -41,10 +41,9 @@ public class Score : MonoBehaviour {
 	/// For example, 3725 seconds gives 01:02:05; hours wrap at 24.
 	/// </summary>
 	public void OnGUI() {
-		float time = startTime;
-		int hours = (int)(time / 3600) % 24;
-		int minutes = (int)(time / 60) % 60;
-		int seconds = (int)(time % 60);
+		int hours = (int)(startTime / 3600) % 24;
+		int minutes = (int)(startTime / 60) % 60;
+		int seconds = (int)(startTime % 60);
 		textTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 	}	
 }

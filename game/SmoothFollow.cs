@@ -17,9 +17,7 @@ public class SmoothFollow : MonoBehaviour {
 		// Early out if we don't have a target
 		if (!target)
 			return;
-		// Only height is damped; the angle is read from the camera itself, so wantedRotationAngle
-		// has no effect on placement.
-		float wantedRotationAngle = target.eulerAngles.y;
+		// Only height is damped; the angle is read from the camera itself.
 		float wantedHeight = target.position.y + height;
 		
 		float currentRotationAngle = transform.eulerAngles.y;

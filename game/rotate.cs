@@ -16,7 +16,6 @@ public class rotate : MonoBehaviour {
 	
 	
 	public IEnumerator OnTriggerEnter (Collider other) {
-		int bot = 0;
 		// The dead flag ignores further spike triggers for two seconds: hidden one second, then
 		// visible but stopped one more.
 		if (other.gameObject.CompareTag ("Spike") && dead == false) {
@@ -25,7 +24,7 @@ public class rotate : MonoBehaviour {
 		    
 			dead = true;			
 			int speed = rotationSpeed;
-			rotationSpeed = bot;
+			rotationSpeed = 0;
 			renderer.enabled = false;
 			yield return new WaitForSeconds (1);
 			renderer.enabled = true;
@@ -38,7 +37,7 @@ public class rotate : MonoBehaviour {
 		}if (other.gameObject.CompareTag("End")){
 			// Reaching the end stops rotation with no timed restore.
 			ended = true;
-			rotationSpeed = bot;
+			rotationSpeed = 0;
 		}
 	}
 }
