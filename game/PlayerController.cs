@@ -116,7 +116,7 @@ public class PlayerController : MonoBehaviour {
 			yield return new WaitForSeconds (1);			
 			transform.position = Respawn.position;
 			yield return new WaitForSeconds (1);
-			rigidbody.drag = 00;
+			rigidbody.drag = 0;
 			jumping = true;
 			dead = false;
 		}

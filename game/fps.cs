@@ -44,7 +44,7 @@ public class fps : MonoBehaviour {
 		if( timeleft <= 0.0f )
 		{
 			// display two fractional digits (f2 format)
-			guiText.text = "" + (accum/frames).ToString("f2");
+			guiText.text = (accum/frames).ToString("f2");
 			// Resetting all three starts a fresh averaging window.
 			timeleft = updateInterval;
 			accum = 0.0f;
