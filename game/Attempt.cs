@@ -9,7 +9,7 @@ public class Attempt : MonoBehaviour
 	/// If the "attempt" key is missing, GetInt returns 0, so this shows "Attempts:0".
 	/// </summary>
 	public virtual void  Update (){
-		( (TextMesh)GetComponent(typeof(TextMesh)) ).text = "Attempts:"+ (PlayerPrefs.GetInt("attempt"));
+		GetComponent<TextMesh>().text = "Attempts:"+ PlayerPrefs.GetInt("attempt");
 	}
 	public virtual void  Main (){
 	}

@@ -3,7 +3,7 @@ using UnityEngine;
 public class Jump : MonoBehaviour
 {
 	public virtual void  Update (){
-		( (TextMesh)GetComponent(typeof(TextMesh)) ).text = "Jumps:"+ (PlayerPrefs.GetInt("jump"));
+		GetComponent<TextMesh>().text = "Jumps:"+ PlayerPrefs.GetInt("jump");
 	}
 	public virtual void  Main (){
 	}

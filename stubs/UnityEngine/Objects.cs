@@ -90,7 +90,6 @@ namespace UnityEngine
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 		public AudioSource audio { get { return gameObject.audio; } }
 		public GUIText guiText { get { return gameObject.guiText; } }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 		public bool CompareTag(string tag) { return gameObject.CompareTag(tag); }
 	}
