@@ -47,7 +47,7 @@ public class Finish : MonoBehaviour
 		float rx = Screen.width / native_width;
 		float ry = Screen.height / native_height;
 				
-		GUI.matrix = Matrix4x4.TRS (new Vector3(0,0,0), Quaternion.identity, new Vector3 (rx, ry, 1));
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
 		GUI.skin = MenuSkin;
 		// The click is only honoured while not already paused, so repeated presses change nothing.
 		if(GUI.Button(new Rect(10,10,185,150),"II","Button2")&& pauseEnabled==false)

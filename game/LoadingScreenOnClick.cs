@@ -14,7 +14,7 @@ public class LoadingScreenOnClick : MonoBehaviour
 	/// <summary>
 	/// A is on screen. B is 30 units to the right and C is 30 to the left, both off screen.
 	/// </summary>
-	Vector3 A = new Vector3(0,0,0);
+	Vector3 A = Vector3.zero;
 	Vector3 B = new Vector3(30,0,0);
 	Vector3 C = new Vector3(-30,0,0);
 

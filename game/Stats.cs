@@ -16,7 +16,7 @@ public class Stats : MonoBehaviour {
 		// aspect may distort.
 		float ry = Screen.height / native_height;
 		//Scale the rendering
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(rx, ry, 1));
 		if (MenuSkin != null)
 		 GUI.skin = MenuSkin;
 		
