@@ -153,6 +153,7 @@ public class PlayTests : Scene
 		Host.Frame();
 		Assert.Equal(0, spin.rotationSpeed);
 	}
+
 	[Fact]
 	public void PauseMenuStopsAndResumesOnAScaledScreen()
 	{
